@@ -547,19 +547,18 @@ namespace BrainBox360Physics
                         int idx;
                         for (idx = 0; idx < 4; idx++)
                         {
-                            // The letter stored is the on-screen option slot, not the button name.
-                            // X gives "A", A gives "B", Y gives "X" and B gives "Y". This must
-                            // match the layout of the question box art.
-                            if ((input.IsNewButtonPress(Buttons.X, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            // Each button stores its own letter, which names the option drawn in
+                            // that button's colour: A green, B red, X blue and Y yellow.
+                            if ((input.IsNewButtonPress(Buttons.A, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "A";
 
-                            if ((input.IsNewButtonPress(Buttons.A, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            if ((input.IsNewButtonPress(Buttons.B, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "B";
 
-                            if ((input.IsNewButtonPress(Buttons.Y, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            if ((input.IsNewButtonPress(Buttons.X, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "X";
 
-                            if ((input.IsNewButtonPress(Buttons.B, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            if ((input.IsNewButtonPress(Buttons.Y, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "Y";
 
 
@@ -616,16 +615,16 @@ namespace BrainBox360Physics
                         int idx;
                         for (idx = 0; idx < 4; idx++)
                         {
-                            if ((input.IsNewButtonPress(Buttons.X, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            if ((input.IsNewButtonPress(Buttons.A, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "A";
 
-                            if ((input.IsNewButtonPress(Buttons.A, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            if ((input.IsNewButtonPress(Buttons.B, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "B";
 
-                            if ((input.IsNewButtonPress(Buttons.Y, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            if ((input.IsNewButtonPress(Buttons.X, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "X";
 
-                            if ((input.IsNewButtonPress(Buttons.B, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            if ((input.IsNewButtonPress(Buttons.Y, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "Y";
 
 
@@ -675,12 +674,11 @@ namespace BrainBox360Physics
                         for (idx = 0; idx < 4; idx++)
                         {
 
-                            // True/False listens only to X (stored "A", meaning True) and A
-                            // (stored "B", meaning False).
-                            if ((input.IsNewButtonPress(Buttons.X, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            // True/False listens only to A (meaning True) and B (meaning False).
+                            if ((input.IsNewButtonPress(Buttons.A, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "A";
 
-                            if ((input.IsNewButtonPress(Buttons.A, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            if ((input.IsNewButtonPress(Buttons.B, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "B";
 
                             // check first to see if the player has answered the question
@@ -719,16 +717,16 @@ namespace BrainBox360Physics
                         int idx;
                         for (idx = 0; idx < 4; idx++)
                         {
-                            if ((input.IsNewButtonPress(Buttons.X, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            if ((input.IsNewButtonPress(Buttons.A, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "A";
 
-                            if ((input.IsNewButtonPress(Buttons.A, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            if ((input.IsNewButtonPress(Buttons.B, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "B";
 
-                            if ((input.IsNewButtonPress(Buttons.Y, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            if ((input.IsNewButtonPress(Buttons.X, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "X";
 
-                            if ((input.IsNewButtonPress(Buttons.B, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            if ((input.IsNewButtonPress(Buttons.Y, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "Y";
 
                             // check first to see if the player has answered the question
@@ -795,16 +793,16 @@ namespace BrainBox360Physics
                         int idx;
                         for (idx = 0; idx < 4; idx++)
                         {
-                            if ((input.IsNewButtonPress(Buttons.X, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            if ((input.IsNewButtonPress(Buttons.A, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "A";
 
-                            if ((input.IsNewButtonPress(Buttons.A, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            if ((input.IsNewButtonPress(Buttons.B, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "B";
 
-                            if ((input.IsNewButtonPress(Buttons.Y, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            if ((input.IsNewButtonPress(Buttons.X, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "X";
 
-                            if ((input.IsNewButtonPress(Buttons.B, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
+                            if ((input.IsNewButtonPress(Buttons.Y, (PlayerIndex)idx)) && (!WorldRules.playerResponded[idx]))
                                 WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + "Y";
 
                             // check first to see if the player has answered the question

@@ -1116,7 +1116,7 @@ false
         public static bool IsStorageDeviceOK()
         {
             result = Guide.BeginShowStorageDeviceSelector(PlayerIndex.One, null, null);
-            while (result.IsCompleted == false)
+            while (true)
             {
                 if (result.IsCompleted == true)
                 {
@@ -1124,7 +1124,6 @@ false
                     return true;
                 }
             }
-            return false;
         }
 
         /// <summary>

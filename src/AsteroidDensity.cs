@@ -1,0 +1,7 @@
+namespace BrainBox360Physics
+{
+    public enum AsteroidDensity
+    {
+        Low
+    }
+}
