@@ -953,7 +953,8 @@ namespace BrainBox360Physics
                             // a leading 0 is refused, so the entry runs from 1 to 99.
                             if ((WorldRules.alivePlayer[idx]) &&
                                 (input.IsNewButtonPress(Buttons.X, (PlayerIndex)idx)) &&
-                                (WorldRules.playerResponse[idx].Length < 2))
+                                (WorldRules.playerResponse[idx].Length < 2) &&
+                                (!WorldRules.playerResponded[idx]))
                             {
 
                                 // This is checked before the length-0 case below. A first digit
@@ -976,12 +977,14 @@ namespace BrainBox360Physics
                             // example turning "4" into "40".
                             if ((WorldRules.alivePlayer[idx]) &&
                                 (input.IsNewButtonPress(Buttons.Y, (PlayerIndex)idx))&&
-                                (WorldRules.playerResponse[idx].Length == 1))
+                                (WorldRules.playerResponse[idx].Length == 1) &&
+                                (!WorldRules.playerResponded[idx]))
                             { WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + 0; }
 
                             if ((WorldRules.alivePlayer[idx]) &&
                                 (input.IsNewButtonPress(Buttons.LeftTrigger, (PlayerIndex)idx))&&
-                                (WorldRules.playerResponse[idx].Length == 1))
+                                (WorldRules.playerResponse[idx].Length == 1) &&
+                                (!WorldRules.playerResponded[idx]))
                             { WorldRules.playerResponse[idx] = WorldRules.playerResponse[idx] + 0; }
 
                             // A submits whatever has been typed, even an empty string. The time is

@@ -132,6 +132,12 @@ namespace PhysicsQuiz.Tests
             Press(Buttons.A);
             Assert.Equal("9", WorldRules.playerResponse[0]);
             Assert.True(WorldRules.playerResponded[0]);
+
+            // Once submitted, the answer stays as it was.
+            Press(Buttons.X);
+            Press(Buttons.Y);
+            Press(Buttons.LeftTrigger);
+            Assert.Equal("9", WorldRules.playerResponse[0]);
         }
 
         [Fact]

@@ -42,6 +42,10 @@ namespace PhysicsQuiz.Tests
                 Assert.Contains(q.B.ToString(), q.qText);
                 Assert.Contains(q.C.ToString(), q.qText);
             }
+
+            Question Calc(string aName, string cName) => WorldRules.allQuestions.First(q => q.qType == QuestionType.Calc && q.aName == aName && q.cName == cName);
+            Assert.Equal("m/s", Calc("Speed", "Frequency").correctUnit);
+            Assert.Equal("cm", Calc("Distance", "Moment").correctUnit);
         }
 
         [Fact]
