@@ -1164,7 +1164,6 @@ false
 
             // Fill the list of questions with questions
 
-            int j;
 			// These are declared once for the whole method rather than per question. The Calc
 			// block's default case depends on that: a row with an unknown mode inherits whatever
 			// values the previous row left here.
@@ -1182,8 +1181,6 @@ false
             // calls therefore give different numbers. Creating a new Random per question in a
             // tight loop could reuse the same clock seed and repeat values.
             Random r = new Random();
-            int rand2 = r.Next(0, 1000);
-            rand2 %= 100;
 
             #endregion
 
@@ -1208,10 +1205,8 @@ false
                         // wrong equations, topic and image name. Integer division drops a trailing
                         // partial row, and a miscounted row misaligns all rows after it.
                         int EQRows = eqQuestion.Length / EQCols;
-                        for (int l = 0; l < EQRows; l++)
+                        for (int j = 0; j < EQRows; j++)
                         {
-                            j = l;
-
                             // Create the new question
                             Question q = new Question(QuestionType.EQ, "", "", "", "", "", "", 0, 0, 0, "", "", "", "", "", "");
                             q.qText = eqQuestion[j * EQCols + 0];
@@ -1240,10 +1235,9 @@ false
                         // The mcQuestion rows use the same 7-column layout as eqQuestion, with the
                         // correct answer in column 1 repeated as option 1.
                         int MCRows = mcQuestion.Length / MCCols;
-                        for (int i = 0; i < MCRows; i++)
+                        for (int j = 0; j < MCRows; j++)
                         {
                             Question q = new Question(QuestionType.MC, "", "", "", "", "", "", 0, 0, 0, "", "", "", "", "", "");
-                            j = i;
                             q.qText = mcQuestion[j * MCCols + 0];
                             q.qRightAnswer = mcQuestion[j * MCCols + 1];
                             // Option 1 is a copy of qRightAnswer. Whatever order the options end
@@ -1268,10 +1262,9 @@ false
                         // Each tfQuestion row has 4 columns: statement, "True" or "False", topic
                         // and image name.
                         int TFRows = tfQuestion.Length / TFCols;
-                        for (int i = 0; i < TFRows; i++)
+                        for (int j = 0; j < TFRows; j++)
                         {
                             Question q = new Question(QuestionType.TF, "", "", "", "", "", "", 0, 0, 0, "", "", "", "", "", "");
-                            j = i;
 
                             q.qText = tfQuestion[j * TFCols + 0];
                             q.qRightAnswer = tfQuestion[j * TFCols + 1];
@@ -1296,10 +1289,9 @@ false
                         int TermCols = 4;
                         // Each termQuestion row has 4 columns: clue, answer, topic and image name.
                         int TermRows = termQuestion.Length / TermCols;
-                        for (int i = 0; i < TermRows; i++)
+                        for (int j = 0; j < TermRows; j++)
                         {
                             Question q = new Question(QuestionType.Term, "", "", "", "", "", "", 0, 0, 0, "", "", "", "", "", "");
-                            j = i;
                             // Term and Unit questions set no option texts, so their option fields
                             // keep the blanks passed to the constructor. Only qRightAnswer carries
                             // the answer.
@@ -1325,10 +1317,9 @@ false
                         // unitQuestion uses the same 4-column layout as termQuestion: description,
                         // unit, topic and image name.
                         int UnitRows = unitQuestion.Length / UnitCols;
-                        for (int i = 0; i < UnitRows; i++)
+                        for (int j = 0; j < UnitRows; j++)
                         {
                             Question q = new Question(QuestionType.Unit, "", "", "", "", "", "", 0, 0, 0, "", "", "", "", "", "");
-                            j = i;
                             q.qText = unitQuestion[j * UnitCols + 0];
                             q.qRightAnswer = unitQuestion[j * UnitCols + 1];
                             q.qTopic = unitQuestion[j * UnitCols + 2];
@@ -1363,9 +1354,8 @@ false
                         // CopyQuestionDatabase shuffles the list.
                         for (int i = 0; i < 10; i++)
                         {
-                            for (int k = 0; k < CalcRows; k++)
+                            for (int j = 0; j < CalcRows; j++)
                             {
-                                j = k;
                                 Question q = new Question(QuestionType.Calc, "", "", "", "", "", "", 0, 0, 0, "", "", "", "", "", "");
 
                                 // Column 5 picks how the three numbers relate. Only "1DIV2",
