@@ -90,12 +90,11 @@ namespace BrainBox360Physics
             AudioManager.PlayCue("groupJingles");
 
             int i;
-            int idxCount;
 
             Random rand = new Random();
-            int I = rand.Next(0, 1000);
+            int randomSlot = rand.Next(0, 1000);
 
-            I %= 100;
+            randomSlot %= 100;
             // Assign the question type from incoming info
             this.qType = qType;
             WorldRules.activeQuestion = true;
@@ -117,8 +116,6 @@ namespace BrainBox360Physics
             // Assign the question
             WorldRules.questionNumber++;
             WorldRules.questionOrder++;
-
-            int index;
 
             string oldText;
 
@@ -240,11 +237,6 @@ namespace BrainBox360Physics
                 #endregion
                 #region TF
                 case QuestionType.TF:
-                    idxCount = 4;
-                    int qCount = WorldRules.tfQuestion.Length / idxCount;
-                    index = I % qCount;
-
-
                     // Select a question
 
                     WorldRules.currentQuestions.Sort(delegate(Question q1, Question q2)
@@ -317,9 +309,10 @@ namespace BrainBox360Physics
                         }
                     }
 
-                    // The correct answer overwrites one distractor at cell I % 16. For example, I
-                    // = 37 puts it in cell 5, so the grid always shows exactly one right answer.
-                    termGridText[I % 16] = Q3.qRightAnswer;
+                    // The correct answer overwrites one distractor at cell randomSlot % 16. For
+                    // example, 37 puts it in cell 5, so the grid always shows exactly one right
+                    // answer.
+                    termGridText[randomSlot % 16] = Q3.qRightAnswer;
 
                     Q3.orderUsed = WorldRules.questionOrder;
                     WorldRules.lastCorrectAnswer = Q3.qRightAnswer;
@@ -371,7 +364,7 @@ namespace BrainBox360Physics
                         }
                     }
 
-                    termGridText[I % 16] = Q4.qRightAnswer;
+                    termGridText[randomSlot % 16] = Q4.qRightAnswer;
 
                     Q4.orderUsed = WorldRules.questionNumber;
                     WorldRules.lastCorrectAnswer = Q4.qRightAnswer;
@@ -507,11 +500,6 @@ namespace BrainBox360Physics
                         break;
                     }
             }
-
-            // screenWidth and screenHeight are not used after this point.
-            Viewport viewport = ScreenManager.GraphicsDevice.Viewport;
-            int screenWidth = viewport.Width;
-            int screenHeight = ScreenManager.GraphicsDevice.Viewport.Height;
 
             base.LoadContent();
         }
