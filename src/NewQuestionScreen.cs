@@ -396,7 +396,7 @@ namespace BrainBox360Physics
                     qTopic = Q5.qTopic;
                     qResourceName = Q5.qImage;
                     Q5.orderUsed = WorldRules.questionNumber;
-                    WorldRules.lastCorrectAnswer = Q5.qRightAnswer.ToString();
+                    WorldRules.lastCorrectAnswer = Q5.qRightAnswer;
                     break;
                     #endregion
             }
@@ -1299,61 +1299,61 @@ namespace BrainBox360Physics
                         {
                             if (optionAText == correctAnswer)
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(320), (int)(txtPos_A.X), (int)(txtPos_A.Y), optionAText, new Color(greenColor.R, greenColor.G, greenColor.B, TransitionAlpha), 0, theScale, minScale, 1, 1, true);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 320, (int)(txtPos_A.X), (int)(txtPos_A.Y), optionAText, new Color(greenColor.R, greenColor.G, greenColor.B, TransitionAlpha), 0, theScale, minScale, 1, 1, true);
                             }
                             else
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(320), (int)(txtPos_A.X), (int)(txtPos_A.Y), optionAText, new Color(greenColor.R, greenColor.G, greenColor.B, TransitionAlpha), 0, theScale, minScale);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 320, (int)(txtPos_A.X), (int)(txtPos_A.Y), optionAText, new Color(greenColor.R, greenColor.G, greenColor.B, TransitionAlpha), 0, theScale, minScale);
                             }
                         }
                         else
                         {
-                            Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(320), (int)(txtPos_A.X), (int)(txtPos_A.Y), optionAText, new Color(greenColor.R, greenColor.G, greenColor.B, TransitionAlpha), 0, theScale, minScale);
+                            Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 320, (int)(txtPos_A.X), (int)(txtPos_A.Y), optionAText, new Color(greenColor.R, greenColor.G, greenColor.B, TransitionAlpha), 0, theScale, minScale);
                         };
                         if (WorldRules.debug || seeAnswer)
                         {
                             if (optionBText == correctAnswer)
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(320), (int)(txtPos_B.X), (int)(txtPos_B.Y), optionBText, new Color(grayClr.R, grayClr.G, grayClr.B, TransitionAlpha), 0, theScale, minScale, 1, 1, true);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 320, (int)(txtPos_B.X), (int)(txtPos_B.Y), optionBText, new Color(grayClr.R, grayClr.G, grayClr.B, TransitionAlpha), 0, theScale, minScale, 1, 1, true);
                             }
                             else
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(320), (int)(txtPos_B.X), (int)(txtPos_B.Y), optionBText, new Color(grayClr.R, grayClr.G, grayClr.B, TransitionAlpha), 0, theScale, minScale);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 320, (int)(txtPos_B.X), (int)(txtPos_B.Y), optionBText, new Color(grayClr.R, grayClr.G, grayClr.B, TransitionAlpha), 0, theScale, minScale);
                             }
                         }
                         else
                         {
-                            Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(320), (int)(txtPos_B.X), (int)(txtPos_B.Y), optionBText, new Color(grayClr.R, grayClr.G, grayClr.B, TransitionAlpha), 0, theScale, minScale);
+                            Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 320, (int)(txtPos_B.X), (int)(txtPos_B.Y), optionBText, new Color(grayClr.R, grayClr.G, grayClr.B, TransitionAlpha), 0, theScale, minScale);
                         };
                         if (WorldRules.debug || seeAnswer)
                         {
                             if (optionXText == correctAnswer)
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(320), (int)(txtPos_X.X), (int)(txtPos_X.Y), optionXText, new Color(lightBlue.R, lightBlue.G, lightBlue.B, TransitionAlpha), 0, theScale, minScale, 1, 1, true);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 320, (int)(txtPos_X.X), (int)(txtPos_X.Y), optionXText, new Color(lightBlue.R, lightBlue.G, lightBlue.B, TransitionAlpha), 0, theScale, minScale, 1, 1, true);
                             }
                             else
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(320), (int)(txtPos_X.X), (int)(txtPos_X.Y), optionXText, new Color(lightBlue.R, lightBlue.G, lightBlue.B, TransitionAlpha), 0, theScale, minScale);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 320, (int)(txtPos_X.X), (int)(txtPos_X.Y), optionXText, new Color(lightBlue.R, lightBlue.G, lightBlue.B, TransitionAlpha), 0, theScale, minScale);
                             }
                         }
                         else
                         {
-                            Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(320), (int)(txtPos_X.X), (int)(txtPos_X.Y), optionXText, new Color(lightBlue.R, lightBlue.G, lightBlue.B, TransitionAlpha), 0, theScale, minScale);
+                            Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 320, (int)(txtPos_X.X), (int)(txtPos_X.Y), optionXText, new Color(lightBlue.R, lightBlue.G, lightBlue.B, TransitionAlpha), 0, theScale, minScale);
                         };
                         if (WorldRules.debug || seeAnswer)
                         {
                             if (optionYText == correctAnswer)
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(320), (int)(txtPos_Y.X), (int)(txtPos_Y.Y), optionYText, new Color(yellowClr.R, yellowClr.G, yellowClr.B, TransitionAlpha), 0, theScale, minScale, 1, 1, true);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 320, (int)(txtPos_Y.X), (int)(txtPos_Y.Y), optionYText, new Color(yellowClr.R, yellowClr.G, yellowClr.B, TransitionAlpha), 0, theScale, minScale, 1, 1, true);
                             }
                             else
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(320), (int)(txtPos_Y.X), (int)(txtPos_Y.Y), optionYText, new Color(yellowClr.R, yellowClr.G, yellowClr.B, TransitionAlpha), 0, theScale, minScale);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 320, (int)(txtPos_Y.X), (int)(txtPos_Y.Y), optionYText, new Color(yellowClr.R, yellowClr.G, yellowClr.B, TransitionAlpha), 0, theScale, minScale);
                             }
                         }
                         else
                         {
-                            Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(320), (int)(txtPos_Y.X), (int)(txtPos_Y.Y), optionYText, new Color(yellowClr.R, yellowClr.G, yellowClr.B, TransitionAlpha), 0, theScale, minScale);
+                            Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 320, (int)(txtPos_Y.X), (int)(txtPos_Y.Y), optionYText, new Color(yellowClr.R, yellowClr.G, yellowClr.B, TransitionAlpha), 0, theScale, minScale);
                         };
                         break;
                     }
@@ -1394,61 +1394,61 @@ namespace BrainBox360Physics
                         {
                             if (optionAText == correctAnswer)
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(330), (int)(txtPos_A.X), (int)(txtPos_A.Y) + yAdj, optionAText, new Color(greenColor.R, greenColor.G, greenColor.B, TransitionAlpha), 0, theScale, theScale, 1, 1, true);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 330, (int)(txtPos_A.X), (int)(txtPos_A.Y) + yAdj, optionAText, new Color(greenColor.R, greenColor.G, greenColor.B, TransitionAlpha), 0, theScale, theScale, 1, 1, true);
                             }
                             else
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(330), (int)(txtPos_A.X), (int)(txtPos_A.Y) + yAdj, optionAText, new Color(greenColor.R, greenColor.G, greenColor.B, TransitionAlpha), 0, theScale, theScale);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 330, (int)(txtPos_A.X), (int)(txtPos_A.Y) + yAdj, optionAText, new Color(greenColor.R, greenColor.G, greenColor.B, TransitionAlpha), 0, theScale, theScale);
                             }
                         }
                         else
                         {
-                            Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(330), (int)(txtPos_A.X), (int)(txtPos_A.Y) + yAdj, optionAText, new Color(greenColor.R, greenColor.G, greenColor.B, TransitionAlpha), 0, theScale, theScale);
+                            Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 330, (int)(txtPos_A.X), (int)(txtPos_A.Y) + yAdj, optionAText, new Color(greenColor.R, greenColor.G, greenColor.B, TransitionAlpha), 0, theScale, theScale);
                         };
                         if (WorldRules.debug || seeAnswer)
                         {
                             if (optionBText == correctAnswer)
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(330), (int)(txtPos_B.X), (int)(txtPos_B.Y) + yAdj, optionBText, new Color(grayClr.R, grayClr.G, grayClr.B, TransitionAlpha), 0, theScale, theScale, 1, 1, true);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 330, (int)(txtPos_B.X), (int)(txtPos_B.Y) + yAdj, optionBText, new Color(grayClr.R, grayClr.G, grayClr.B, TransitionAlpha), 0, theScale, theScale, 1, 1, true);
                             }
                             else
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(330), (int)(txtPos_B.X), (int)(txtPos_B.Y) + yAdj, optionBText, new Color(grayClr.R, grayClr.G, grayClr.B, TransitionAlpha), 0, theScale, theScale);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 330, (int)(txtPos_B.X), (int)(txtPos_B.Y) + yAdj, optionBText, new Color(grayClr.R, grayClr.G, grayClr.B, TransitionAlpha), 0, theScale, theScale);
                             }
                         }
                         else
                         {
-                            Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(330), (int)(txtPos_B.X), (int)(txtPos_B.Y) + yAdj, optionBText, new Color(grayClr.R, grayClr.G, grayClr.B, TransitionAlpha), 0, theScale, theScale);
+                            Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 330, (int)(txtPos_B.X), (int)(txtPos_B.Y) + yAdj, optionBText, new Color(grayClr.R, grayClr.G, grayClr.B, TransitionAlpha), 0, theScale, theScale);
                         };
                         if (WorldRules.debug || seeAnswer)
                         {
                             if (optionXText == correctAnswer)
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(330), (int)(txtPos_X.X), (int)(txtPos_X.Y) + yAdj, optionXText, new Color(lightBlue.R, lightBlue.G, lightBlue.B, TransitionAlpha), 0, theScale, theScale, 1, 1, true);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 330, (int)(txtPos_X.X), (int)(txtPos_X.Y) + yAdj, optionXText, new Color(lightBlue.R, lightBlue.G, lightBlue.B, TransitionAlpha), 0, theScale, theScale, 1, 1, true);
                             }
                             else
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(330), (int)(txtPos_X.X), (int)(txtPos_X.Y) + yAdj, optionXText, new Color(lightBlue.R, lightBlue.G, lightBlue.B, TransitionAlpha), 0, theScale, theScale);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 330, (int)(txtPos_X.X), (int)(txtPos_X.Y) + yAdj, optionXText, new Color(lightBlue.R, lightBlue.G, lightBlue.B, TransitionAlpha), 0, theScale, theScale);
                             }
                         }
                         else
                         {
-                            Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(330), (int)(txtPos_X.X), (int)(txtPos_X.Y) + yAdj, optionXText, new Color(lightBlue.R, lightBlue.G, lightBlue.B, TransitionAlpha), 0, theScale, theScale);
+                            Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 330, (int)(txtPos_X.X), (int)(txtPos_X.Y) + yAdj, optionXText, new Color(lightBlue.R, lightBlue.G, lightBlue.B, TransitionAlpha), 0, theScale, theScale);
                         };
                         if (WorldRules.debug || seeAnswer)
                         {
                             if (optionYText == correctAnswer)
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(330), (int)(txtPos_Y.X), (int)(txtPos_Y.Y) + yAdj, optionYText, new Color(yellowClr.R, yellowClr.G, yellowClr.B, TransitionAlpha), 0, theScale, theScale, 1, 1, true);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 330, (int)(txtPos_Y.X), (int)(txtPos_Y.Y) + yAdj, optionYText, new Color(yellowClr.R, yellowClr.G, yellowClr.B, TransitionAlpha), 0, theScale, theScale, 1, 1, true);
                             }
                             else
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(330), (int)(txtPos_Y.X), (int)(txtPos_Y.Y) + yAdj, optionYText, new Color(yellowClr.R, yellowClr.G, yellowClr.B, TransitionAlpha), 0, theScale, theScale);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 330, (int)(txtPos_Y.X), (int)(txtPos_Y.Y) + yAdj, optionYText, new Color(yellowClr.R, yellowClr.G, yellowClr.B, TransitionAlpha), 0, theScale, theScale);
                             }
                         }
                         else
                         {
-                            Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(330), (int)(txtPos_Y.X), (int)(txtPos_Y.Y) + yAdj, optionYText, new Color(yellowClr.R, yellowClr.G, yellowClr.B, TransitionAlpha), 0, theScale, theScale);
+                            Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 330, (int)(txtPos_Y.X), (int)(txtPos_Y.Y) + yAdj, optionYText, new Color(yellowClr.R, yellowClr.G, yellowClr.B, TransitionAlpha), 0, theScale, theScale);
                         };
                         break;
                     }
@@ -1530,16 +1530,16 @@ namespace BrainBox360Physics
                             {
                                 if (termGridText[i] == correctAnswer)
                                 {
-                                    Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(200), (int)(loc.X), (int)(loc.Y), termGridText[i], new Color(tempColor.R, tempColor.G, tempColor.B, TransitionAlpha), 0, theScale, 0.8f, 1, 1, true);
+                                    Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 200, (int)(loc.X), (int)(loc.Y), termGridText[i], new Color(tempColor.R, tempColor.G, tempColor.B, TransitionAlpha), 0, theScale, 0.8f, 1, 1, true);
                                 }
                                 else
                                 {
-                                    Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(200), (int)(loc.X), (int)(loc.Y), termGridText[i], new Color(tempColor.R, tempColor.G, tempColor.B, TransitionAlpha), 0, theScale, 0.8f);
+                                    Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 200, (int)(loc.X), (int)(loc.Y), termGridText[i], new Color(tempColor.R, tempColor.G, tempColor.B, TransitionAlpha), 0, theScale, 0.8f);
                                 }
                             }
                             else
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(200), (int)(loc.X), (int)(loc.Y), termGridText[i], new Color(tempColor.R, tempColor.G, tempColor.B, TransitionAlpha), 0, theScale, 0.8f);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 200, (int)(loc.X), (int)(loc.Y), termGridText[i], new Color(tempColor.R, tempColor.G, tempColor.B, TransitionAlpha), 0, theScale, 0.8f);
                             };
 
                         }
@@ -1570,16 +1570,16 @@ namespace BrainBox360Physics
                             {
                                 if (termGridText[i] == correctAnswer)
                                 {
-                                    Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(200), (int)(loc.X), (int)(loc.Y), termGridText[i], new Color(tempColor.R, tempColor.G, tempColor.B, TransitionAlpha), 0, theScale, 0.8f, 1, 1, true);
+                                    Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 200, (int)(loc.X), (int)(loc.Y), termGridText[i], new Color(tempColor.R, tempColor.G, tempColor.B, TransitionAlpha), 0, theScale, 0.8f, 1, 1, true);
                                 }
                                 else
                                 {
-                                    Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(200), (int)(loc.X), (int)(loc.Y), termGridText[i], new Color(tempColor.R, tempColor.G, tempColor.B, TransitionAlpha), 0, theScale, 0.8f);
+                                    Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 200, (int)(loc.X), (int)(loc.Y), termGridText[i], new Color(tempColor.R, tempColor.G, tempColor.B, TransitionAlpha), 0, theScale, 0.8f);
                                 }
                             }
                             else
                             {
-                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, (int)(200), (int)(loc.X), (int)(loc.Y), termGridText[i], new Color(tempColor.R, tempColor.G, tempColor.B, TransitionAlpha), 0, theScale, 0.8f);
+                                Font.DrawSFWrapped(ScreenManager.SpriteBatch, BBFont, 200, (int)(loc.X), (int)(loc.Y), termGridText[i], new Color(tempColor.R, tempColor.G, tempColor.B, TransitionAlpha), 0, theScale, 0.8f);
                             };
 
                         }
@@ -1589,7 +1589,7 @@ namespace BrainBox360Physics
                 #region Calc
                 case QuestionType.Calc:
                     {
-                        loc = new Vector2((int)(txtRect.X + 10), (int)(txtRect.Y + 10));
+                        loc = new Vector2(txtRect.X + 10, txtRect.Y + 10);
 
                         ScreenManager.SpriteBatch.Draw(resourceTexture, resourcePosition, new Color(whiteClr.R, whiteClr.G, whiteClr.B,
                                          TransitionAlpha));
@@ -1607,9 +1607,9 @@ namespace BrainBox360Physics
                             // digits and keypad cursor. Once they answer, "DONE" replaces them.
                             if (WorldRules.activePlayer[i] && !WorldRules.playerResponded[i])
                             {
-                                Font.DrawScaled(ScreenManager.SpriteBatch, FontStyle.RoundsFont, (int)digitsXPos[i], digitsYPos[i], WorldRules.playerResponse[i], WorldRules.colorOfPlayer[i],
+                                Font.DrawScaled(ScreenManager.SpriteBatch, FontStyle.RoundsFont, digitsXPos[i], digitsYPos[i], WorldRules.playerResponse[i], WorldRules.colorOfPlayer[i],
                                                 -20, 0.5f, 2, 0, true, false, 0);
-                                Font.Draw(ScreenManager.SpriteBatch, FontStyle.Keypads, (int)keyPadXPos[i], keyPadYPos[i], PlayerKeyPadValue[i].ToString(), WorldRules.colorOfPlayer[i],
+                                Font.Draw(ScreenManager.SpriteBatch, FontStyle.Keypads, keyPadXPos[i], keyPadYPos[i], PlayerKeyPadValue[i].ToString(), WorldRules.colorOfPlayer[i],
                                                                 0, 2, 0, true, false);
 
                             }
@@ -1632,7 +1632,7 @@ namespace BrainBox360Physics
             {
                 if (WorldRules.activePlayer[i] && WorldRules.playerResponded[i])
                 {
-                    Font.DrawScaled(ScreenManager.SpriteBatch, FontStyle.RoundsFont, (int)digitsXPos[i], doneYPos[i], "DONE", WorldRules.colorOfPlayer[i],
+                    Font.DrawScaled(ScreenManager.SpriteBatch, FontStyle.RoundsFont, digitsXPos[i], doneYPos[i], "DONE", WorldRules.colorOfPlayer[i],
                                     -30, 0.35f, 2, 10, true, true, 0);
                 }
             }
