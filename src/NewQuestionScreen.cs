@@ -404,9 +404,9 @@ namespace BrainBox360Physics
             IsPopup = true;
             TransitionOnTime = TimeSpan.FromSeconds(0.75);
             TransitionOffTime = TimeSpan.FromSeconds(0.75);
-            // The extra 0.75 s matches TransitionOnTime, so players keep the full answer time
-            // after the screen has slid in.
-            timer.Start(WorldRules.questionTime + 0.75);
+            // The extra TransitionOnTime lets players keep the full answer time after the screen
+            // has slid in.
+            timer.Start(WorldRules.questionTime + TransitionOnTime.TotalSeconds);
 
             // After all the questions are answered, the the end of answering jingle will play, and then
             //   wait 2 seconds for it to finish
@@ -1641,7 +1641,6 @@ namespace BrainBox360Physics
 
             // The full viewport is saved because each avatar is drawn in its own 300x300 viewport.
             // It must be put back at the end, or later screens draw into the last avatar box.
-            Viewport vtemp = viewport;
             Viewport v = viewport;
             v.Width = 300;
             v.Height = 300;
@@ -1660,7 +1659,7 @@ namespace BrainBox360Physics
                 if (WorldRules.playerResponded[idx] && !timeOver)
                 {
                     // Draw the player's avatar
-                    WorldRules.avatarRenderer[idx].View = WorldRules.avatarRenderer[idx].View = Matrix.CreateLookAt(new Vector3(0, 1, -3),
+                    WorldRules.avatarRenderer[idx].View = Matrix.CreateLookAt(new Vector3(0, 1, -3),
                                                       new Vector3(0, 1, 0),
                                                       Vector3.Up);
                     // The projection uses the small viewport's own aspect ratio, which is 1 here,
@@ -1672,8 +1671,7 @@ namespace BrainBox360Physics
                 }
             }
 
-            viewport = vtemp;
-            ScreenManager.GraphicsDevice.Viewport = vtemp;
+            ScreenManager.GraphicsDevice.Viewport = viewport;
         }
         #endregion
     }
